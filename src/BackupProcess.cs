@@ -51,7 +51,7 @@ namespace GmailBackup
         /// <summary>
         /// Walks or creates one store folder per path segment under the root folder and returns the
         /// deepest folder reached. Returns null when no store is open. The path is split on the
-        /// platform directory separator, so callers must pass backslash-separated paths.
+        /// backslashes, so callers must pass backslash-separated paths.
         /// </summary>
         public FolderInfo AddFolder(string folderPath, string FolderType)
         {
@@ -60,7 +60,7 @@ namespace GmailBackup
             {
                 FolderInfo folder = oPST.RootFolder;
               
-                var paths = folderPath.Split(Path.DirectorySeparatorChar);
+                var paths = folderPath.Split('\\');
                 // A null type falls back to the Contacts container type. The export loop passes
                 // "IPF.Note", which matches none of the names below and is passed through
                 // unchanged.
@@ -1030,7 +1030,7 @@ namespace GmailBackup
                         fpath = fpath.Replace(@"//", @"/");
                         // Each non-empty segment becomes a subdirectory under the export path.
                         // Empty segments from leading or doubled separators are skipped.
-                        string[] htmlslice = fpath.Split(Path.DirectorySeparatorChar);
+                        string[] htmlslice = fpath.Split('\\');
                         foreach (string d in htmlslice)
                         {
                             if (string.IsNullOrEmpty(d) == false)
@@ -1050,7 +1050,7 @@ namespace GmailBackup
                         resindex = exportPath;
                         fpath = fpath.Replace(@"\\", @"\");
                         fpath = fpath.Replace(@"//", @"/");
-                        string[] htmlslice = fpath.Split(Path.DirectorySeparatorChar);
+                        string[] htmlslice = fpath.Split('\\');
                         foreach (string d in htmlslice)
                         {
                             if (string.IsNullOrEmpty(d) == false)
@@ -1069,7 +1069,7 @@ namespace GmailBackup
                         resindex = exportPath;
                         fpath = fpath.Replace(@"\\", @"\");
                         fpath = fpath.Replace(@"//", @"/");
-                        string[] htmlslice = fpath.Split(Path.DirectorySeparatorChar);
+                        string[] htmlslice = fpath.Split('\\');
                         foreach (string d in htmlslice)
                         {
                             if (string.IsNullOrEmpty(d) == false)
@@ -1088,7 +1088,7 @@ namespace GmailBackup
                         resindex = exportPath;
                         fpath = fpath.Replace(@"\\", @"\");
                         fpath = fpath.Replace(@"//", @"/");
-                        string[] htmlslice = fpath.Split(Path.DirectorySeparatorChar);
+                        string[] htmlslice = fpath.Split('\\');
                         foreach (string d in htmlslice)
                         {
                             if (string.IsNullOrEmpty(d) == false)
@@ -1107,7 +1107,7 @@ namespace GmailBackup
                         resindex = exportPath;
                         fpath = fpath.Replace(@"\\", @"\");
                         fpath = fpath.Replace(@"//", @"/");
-                        string[] htmlslice = fpath.Split(Path.DirectorySeparatorChar);
+                        string[] htmlslice = fpath.Split('\\');
                         foreach (string d in htmlslice)
                         {
                             if (string.IsNullOrEmpty(d) == false)
@@ -1126,7 +1126,7 @@ namespace GmailBackup
                         resindex = exportPath;
                         fpath = fpath.Replace(@"\\", @"\");
                         fpath = fpath.Replace(@"//", @"/");
-                        string[] htmlslice = fpath.Split(Path.DirectorySeparatorChar);
+                        string[] htmlslice = fpath.Split('\\');
 
                         foreach (string d in htmlslice)
                         {
@@ -1145,7 +1145,7 @@ namespace GmailBackup
                         resindex = exportPath;
                         fpath = fpath.Replace(@"\\", @"\");
                         fpath = fpath.Replace(@"//", @"/");
-                        string[] htmlslice = fpath.Split(Path.DirectorySeparatorChar);
+                        string[] htmlslice = fpath.Split('\\');
                         foreach (string d in htmlslice)
                         {
                             if (string.IsNullOrEmpty(d) == false)
@@ -1166,7 +1166,7 @@ namespace GmailBackup
                         // mailbox file written into it.
                         fpath = fpath.Replace(".mbox", "");
                         fpath = fpath.Replace(@"//", @"/");
-                        string[] htmlslice = fpath.Split(Path.DirectorySeparatorChar);
+                        string[] htmlslice = fpath.Split('\\');
                         foreach (string d in htmlslice)
                         {
                             if (string.IsNullOrEmpty(d) == false)
@@ -1287,7 +1287,7 @@ namespace GmailBackup
                                 // In trial mode the loop stops once the counter passes 30, which
                                 // gives at most 31 messages per folder, numbered 0 to 30. The
                                 // limit applies to each folder separately.
-                                if (SoftwareAs == "TRIAL" && processedCount > 30) break;
+                                if (SoftwareAs == StringResources.StringLookup.ATVO7b8gbn(4424) && processedCount > 30) break;
 
 
                                 string fname;

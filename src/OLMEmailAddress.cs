@@ -1,0 +1,6 @@
+namespace GmailBackup
+{
+    public class OLMEmailAddress
+    {
+    }
+}
