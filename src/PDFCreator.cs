@@ -58,7 +58,7 @@ namespace Paravit
         private static string HtmlToText(string html)
         {
             string text = Regex.Replace(html, @"<(head|script|style)\b.*?</\1\s*>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
-            text = Regex.Replace(text, @"<br\s*/?>|</(p|div|tr|li|h\d|table|pre)\s*>|<hr\s*/?>", "\n", RegexOptions.IgnoreCase);
+            text = Regex.Replace(text, @"(<br\s*/?>|</(p|div|tr|li|h\d|table|pre)\s*>|<hr\s*/?>)\r?\n?", "\n", RegexOptions.IgnoreCase);
             text = Regex.Replace(text, @"</t[hd]\s*>", " ", RegexOptions.IgnoreCase);
             text = Regex.Replace(text, @"<[^>]*>", "");
             return WebUtility.HtmlDecode(text);

@@ -4,6 +4,7 @@
 # Usage: tests/dovecot.sh DIR PORT   (stop it with: kill $(cat DIR/run/master.pid))
 set -eu
 dir=$1 port=$2
+export PATH="$PATH:/usr/sbin"
 mkdir -p "$dir/run" "$dir/state" "$dir/home"
 chmod 1777 "$dir/home"
 echo 'alice:{PLAIN}secret' > "$dir/passwd"

@@ -11,7 +11,7 @@ trap 'kill $(cat "$work/dovecot/run/master.pid" 2>/dev/null) 2>/dev/null; rm -rf
 "$here/dovecot.sh" "$work/dovecot" "$port" || exit 1
 runner=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 mkdir -p "$work/home"
-(cd "$work" && HOME="$work/home" IMAP_PORT=$port MONO_IOMAP=all \
+(cd "$work" && HOME="$work/home" TMPDIR="$work" IMAP_PORT=$port MONO_IOMAP=all \
   xvfb-run -a mono "$runner" "$here/bin/Debug/net48/Tests.dll" -parallel none -noColor) | tee "$work/out.txt"
 rc=${PIPESTATUS[0]}
 counts=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$work/out.txt" | tail -1 | tr -dc '0-9 ')
