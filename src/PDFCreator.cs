@@ -41,7 +41,7 @@ namespace Paravit
             List<string> lines = WrapLines(HtmlToText(html));
             PdfDocumentBuilder builder = new PdfDocumentBuilder();
             PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Courier);
-            for (int first = 0; first == 0 || first < lines.Count; first += LinesPerPage)
+            for (int first = 0; first < lines.Count; first += LinesPerPage)
             {
                 PdfPageBuilder page = builder.AddPage(PageSize.A4);
                 for (int i = first; i < lines.Count && i < first + LinesPerPage; i++)

@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using MailKit;
 using MailKit.Security;
-using Aspose.Email.Clients;
 
 namespace Aspose.Email.Clients
 {
