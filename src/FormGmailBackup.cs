@@ -509,12 +509,14 @@ namespace GmailBackup
                 catch (Exception ex)
                 {
                     SetConnectionStatus(StringResources.StringLookup.ATVO7b8gbn(6540) + ex.Message);
+                    errorMessage = ex.Message;
                     isConnected = false;
                 }
             }
             catch (Exception ex)
             {
                 SetConnectionStatus(StringResources.StringLookup.ATVO7b8gbn(6540) + ex.Message);
+                errorMessage = ex.Message;
                 isConnected = false;
             }
             return isConnected;

@@ -8,6 +8,7 @@ using Aspose.Email;
 using Aspose.Email.Mapi;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Fonts.Encodings;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
 
@@ -72,8 +73,9 @@ namespace Paravit
                 StringBuilder line = new StringBuilder();
                 foreach (char c in rawLine.TrimEnd())
                 {
-                    // The standard Courier font only encodes Latin-1 characters.
-                    line.Append((c >= ' ' && c <= '~') || (c >= '\u00a0' && c <= '\u00ff') ? c : '?');
+                    // The standard Courier font is written in the standard encoding, where of the Latin-1
+                    // codes above ASCII only those named as in WinAnsi show their own character; the rest become '?'.
+                    line.Append((c >= ' ' && c <= '~') || (c >= '\u00a0' && c <= '\u00ff' && StandardEncoding.Instance.GetName(c) == WinAnsiEncoding.Instance.GetName(c)) ? c : '?');
                 }
                 string rest = line.ToString();
                 while (rest.Length > LineLength)

@@ -41,7 +41,8 @@ namespace GmailBackup.Tests
             }
             if (extension == "emlx")
             {
-                string emlx = File.ReadAllText(Path.Combine(exportPath, "INBOX", "0.emlx"));
+                // The leading count is in bytes; Latin-1 reads one character per byte.
+                string emlx = File.ReadAllText(Path.Combine(exportPath, "INBOX", "0.emlx"), Encoding.GetEncoding("iso-8859-1"));
                 int length = int.Parse(emlx.Substring(0, emlx.IndexOf('\n')));
                 Assert.StartsWith("<?xml", emlx.Substring(emlx.IndexOf('\n') + 1 + length));
             }
@@ -113,6 +114,8 @@ namespace GmailBackup.Tests
                     string text = string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", "");
                     Assert.Contains((folder + " message 1").Replace(" ", ""), text);
                     Assert.Contains(("Hello from " + folder).Replace(" ", ""), text);
+                    // é has no glyph of its own in the standard encoding, so it is shown as '?'.
+                    Assert.Contains("Caf?ok.", text);
                 }
             }
         }

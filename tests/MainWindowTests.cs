@@ -48,6 +48,7 @@ namespace GmailBackup.Tests
                 string status = TestServer.Get<Label>(form, "lblLabel3").Text;
                 Assert.StartsWith(Text(6540), status);
                 Assert.Contains("Authentication failed", status);
+                Assert.Equal(status.Substring(Text(6540).Length), TestServer.Get<string>(form, "errorMessage"));
             }
         }
 

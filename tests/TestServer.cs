@@ -47,7 +47,7 @@ namespace GmailBackup.Tests
                 {
                     for (int i = 0; i < 2; i++)
                     {
-                        imap.GetFolder(name).Append(Message(name + " message " + i, "Hello from " + name + "\nFrom the start of a line\n"));
+                        imap.GetFolder(name).Append(Message(name + " message " + i, "Hello from " + name + "\nFrom the start of a line\nCaf\u00e9 ok.\n"));
                     }
                 }
                 for (int i = 0; i < 35; i++)
