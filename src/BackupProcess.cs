@@ -60,7 +60,7 @@ namespace GmailBackup
             {
                 FolderInfo folder = oPST.RootFolder;
               
-                var paths = folderPath.Split('\\');
+                var paths = folderPath.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
                 // A null type falls back to the Contacts container type. The export loop passes
                 // "IPF.Note", which matches none of the names below and is passed through
                 // unchanged.
@@ -87,8 +87,8 @@ namespace GmailBackup
                     FolderType = StandardIpmFolder.DeletedItems.ToString();
                 }
 
-                // A leading separator yields an empty first segment, and it is looked up like any
-                // other segment.
+                // Empty segments from a leading or doubled separator are skipped, so the folders
+                // stand at the top level of the store.
                 foreach (var path in paths)
                 {
                     if (oPST != null)
@@ -980,6 +980,9 @@ namespace GmailBackup
             MboxrdStorageWriter mboxFile = null;
             PDFCreator pdfcreator = new PDFCreator();
             pdfcreator.tempPath = System.IO.Path.GetTempPath();
+            // The finally below closes the open mbox file and the store even when the run throws.
+            try
+            {
             // Folders are processed in the order they were added to the tree, with parents before
             // their children.
             foreach (UserMailBoxFolder ufile in userMailBoxFolder)
@@ -1028,14 +1031,15 @@ namespace GmailBackup
                         resindex = exportPath;
                         fpath = fpath.Replace(@"\\", @"\");
                         fpath = fpath.Replace(@"//", @"/");
-                        // Each non-empty segment becomes a subdirectory under the export path.
-                        // Empty segments from leading or doubled separators are skipped.
+                        // Each non-empty segment becomes a subdirectory under the export path, with
+                        // '_' for each character that a file name cannot hold. Empty segments from
+                        // leading or doubled separators are skipped.
                         string[] htmlslice = fpath.Split('\\');
                         foreach (string d in htmlslice)
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, d);
+                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
                             }
                         }
 
@@ -1055,7 +1059,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, d);
+                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
                             }
                         }
 
@@ -1074,7 +1078,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, d);
+                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
                             }
                         }
 
@@ -1093,7 +1097,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, d);
+                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
                             }
                         }
 
@@ -1112,7 +1116,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, d);
+                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
                             }
                         }
 
@@ -1132,7 +1136,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, d);
+                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
                             }
                         }
                         if (!Directory.Exists(resindex))
@@ -1150,7 +1154,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, d);
+                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
                             }
                         }
                         if (!Directory.Exists(resindex))
@@ -1171,7 +1175,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, d);
+                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
                             }
                         }
                         if (!Directory.Exists(resindex))
@@ -1194,6 +1198,7 @@ namespace GmailBackup
                         mboxfilenames = mboxfilenames.Replace("'", "");
                         mboxfilenames = mboxfilenames.Replace("'", "");
                         mboxfilenames = mboxfilenames.Replace(":", "");
+                        mboxfilenames = string.Join("_", mboxfilenames.Split(Path.GetInvalidFileNameChars()));
 
                         string filepath = resindex + "\\" + mboxfilenames + ".mbox";
 
@@ -1350,7 +1355,11 @@ namespace GmailBackup
 
                                         outlookMsg = null;
                                     }
-                                    catch { }
+                                    catch (Exception ex)
+                                    {
+                                        // A message that could not be saved is logged as failed.
+                                        AddListViewsItem(processedCount.ToString(), outlookMsg.Subject + " : " + ex.Message, "Failed");
+                                    }
                                 }
 
 
@@ -1411,12 +1420,17 @@ namespace GmailBackup
                     }
                 }
             }
+            }
+            finally
+            {
+                if (mboxFile != null) mboxFile.Dispose();
 
 
             if (exportnonmailitems == "pst files")
             {
                 // Closing the store makes the data file usable once all folders have been written.
                 ReleaseStore();
+            }
             }
 
           

@@ -90,8 +90,7 @@ namespace GmailBackup.Tests
                 Assert.Contains(store.RootFolder.GetSubFolders(), f => f.DisplayName == StandardIpmFolder.Inbox.ToString());
                 foreach (string folder in TestServer.MailFolders)
                 {
-                    // The folder path starts with a separator, so the folders stand under one with an empty name.
-                    FolderInfo stored = store.RootFolder.GetSubFolders().Single(f => f.DisplayName == "");
+                    FolderInfo stored = store.RootFolder;
                     foreach (string name in folder.Split('/'))
                     {
                         stored = stored.GetSubFolders().Single(f => f.DisplayName == name);
