@@ -419,12 +419,14 @@ namespace GmailBackup
             isConnected = false;
             errorMessage = "";
             Thread connectThread = new Thread(new ThreadStart(ConnectWorker));
+            btnNext.Enabled = false;
             connectThread.Start();
             while (connectThread.IsAlive)
             {
                 Application.DoEvents();
                 Thread.Sleep(100);
             }
+            btnNext.Enabled = true;
         }
 
         private void ConnectWorker()
@@ -490,7 +492,7 @@ namespace GmailBackup
                 {
                     SetConnectionStatus(StringResources.StringLookup.ATVO7b8gbn(6344));
                     imapFolders = imapClient.ListFolders();
-                    if (host != StringResources.StringLookup.ATVO7b8gbn(2516) || host != StringResources.StringLookup.ATVO7b8gbn(6412))
+                    if (host != StringResources.StringLookup.ATVO7b8gbn(2516) && host != StringResources.StringLookup.ATVO7b8gbn(6412))
                     {
                         if (imapFolders.Count > 0)
                         {
@@ -541,6 +543,8 @@ namespace GmailBackup
                     {
                         exists = true;
                     }
+                    reader.Close();
+                    command.Dispose();
                 }
             }
             catch (Exception)
@@ -571,8 +575,9 @@ namespace GmailBackup
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                printMessageLabel(ex.Message);
             }
         }
 
@@ -608,8 +613,9 @@ namespace GmailBackup
                         + StringResources.StringLookup.ATVO7b8gbn(7734);
                     command.ExecuteNonQuery();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    printMessageLabel(ex.Message);
                 }
             }
             else
@@ -623,8 +629,9 @@ namespace GmailBackup
                         + StringResources.StringLookup.ATVO7b8gbn(6706);
                     command.ExecuteNonQuery();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    printMessageLabel(ex.Message);
                 }
             }
         }
