@@ -250,6 +250,14 @@ namespace GmailBackup
 
         #endregion " - create PST -"
 
+        /// <summary>
+        /// Replaces each character that a file name cannot hold with '_'.
+        /// </summary>
+        private static string ToFileName(string name)
+        {
+            return string.Join("_", name.Split(Path.GetInvalidFileNameChars()));
+        }
+
         public BackupProcess()
         {
             InitializeComponent();
@@ -1039,7 +1047,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
+                                resindex = Path.Combine(resindex, ToFileName(d));
                             }
                         }
 
@@ -1059,7 +1067,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
+                                resindex = Path.Combine(resindex, ToFileName(d));
                             }
                         }
 
@@ -1078,7 +1086,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
+                                resindex = Path.Combine(resindex, ToFileName(d));
                             }
                         }
 
@@ -1097,7 +1105,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
+                                resindex = Path.Combine(resindex, ToFileName(d));
                             }
                         }
 
@@ -1116,7 +1124,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
+                                resindex = Path.Combine(resindex, ToFileName(d));
                             }
                         }
 
@@ -1136,7 +1144,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
+                                resindex = Path.Combine(resindex, ToFileName(d));
                             }
                         }
                         if (!Directory.Exists(resindex))
@@ -1154,7 +1162,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
+                                resindex = Path.Combine(resindex, ToFileName(d));
                             }
                         }
                         if (!Directory.Exists(resindex))
@@ -1175,7 +1183,7 @@ namespace GmailBackup
                         {
                             if (string.IsNullOrEmpty(d) == false)
                             {
-                                resindex = Path.Combine(resindex, string.Join("_", d.Split(Path.GetInvalidFileNameChars())));
+                                resindex = Path.Combine(resindex, ToFileName(d));
                             }
                         }
                         if (!Directory.Exists(resindex))
@@ -1198,7 +1206,7 @@ namespace GmailBackup
                         mboxfilenames = mboxfilenames.Replace("'", "");
                         mboxfilenames = mboxfilenames.Replace("'", "");
                         mboxfilenames = mboxfilenames.Replace(":", "");
-                        mboxfilenames = string.Join("_", mboxfilenames.Split(Path.GetInvalidFileNameChars()));
+                        mboxfilenames = ToFileName(mboxfilenames);
 
                         string filepath = resindex + "\\" + mboxfilenames + ".mbox";
 
