@@ -20,7 +20,7 @@ namespace GmailBackup
 			/// iterating or calling Count, because a contact that never had a list assigned still
 			/// leaves the field null.
 			/// </summary>
-			private List<OLMEmailAddress> m_PR1;
+			private List<OLMEmailAddress> defaultEmailAddress;
 
 			/// <summary>
 			/// The getter hands back the same list instance that was assigned, so adding to or
@@ -31,9 +31,9 @@ namespace GmailBackup
 
 			{
 
-				get{ return m_PR1; }
+				get{ return defaultEmailAddress; }
 
-				set{ m_PR1 = value; }
+				set{ defaultEmailAddress = value; }
 
 			}
 
@@ -43,28 +43,28 @@ namespace GmailBackup
 			/// of a list does not show whether it holds email or IM entries. The property name is
 			/// the only thing that tells them apart.
 			/// </summary>
-			private List<OLMEmailAddress> m_PR2;
+			private List<OLMEmailAddress> defaultIMAddress;
 
 			public List<OLMEmailAddress> OPFContactCopyDefaultIMAddress
 
 			{
 
-				get{ return m_PR2; }
+				get{ return defaultIMAddress; }
 
-				set{ m_PR2 = value; }
+				set{ defaultIMAddress = value; }
 
 			}
 
 
-			private List<OLMEmailAddress> m_PR3;
+			private List<OLMEmailAddress> emailAddressList;
 
 			public List<OLMEmailAddress> OPFContactCopyEmailAddressList
 
 			{
 
-				get{ return m_PR3; }
+				get{ return emailAddressList; }
 
-				set{ m_PR3 = value; }
+				set{ emailAddressList = value; }
 
 			}
 
@@ -74,28 +74,28 @@ namespace GmailBackup
 			/// OPFContactCopyEmailAddressList2 are separate fields. Assigning one leaves the other
 			/// two untouched, and nothing here merges or de-duplicates entries across them.
 			/// </summary>
-			private List<OLMEmailAddress> m_PR4;
+			private List<OLMEmailAddress> emailAddressList1;
 
 			public List<OLMEmailAddress> OPFContactCopyEmailAddressList1
 
 			{
 
-				get{ return m_PR4; }
+				get{ return emailAddressList1; }
 
-				set{ m_PR4 = value; }
+				set{ emailAddressList1 = value; }
 
 			}
 
 
-			private List<OLMEmailAddress> m_PR5;
+			private List<OLMEmailAddress> emailAddressList2;
 
 			public List<OLMEmailAddress> OPFContactCopyEmailAddressList2
 
 			{
 
-				get{ return m_PR5; }
+				get{ return emailAddressList2; }
 
-				set{ m_PR5 = value; }
+				set{ emailAddressList2 = value; }
 
 			}
 
@@ -117,124 +117,124 @@ namespace GmailBackup
 			/// Dates are stored as strings with no parsing. Any text, an empty string or null is
 			/// accepted as is, and the format is whatever the setter received.
 			/// </summary>
-			private string m_PR6;
+			private string dueDateTime;
 
 			public string OPFContactCopyDueDateTime
 
 			{
 
-				get{ return m_PR6; }
+				get{ return dueDateTime; }
 
-				set{ m_PR6 = value; }
+				set{ dueDateTime = value; }
 
 			}
 
 
-			private string m_PR7;
+			private string startDateTime;
 
 			public string OPFContactCopyStartDateTime
 
 			{
 
-				get{ return m_PR7; }
+				get{ return startDateTime; }
 
-				set{ m_PR7 = value; }
+				set{ startDateTime = value; }
 
 			}
 
 
-			private string m_PR8;
+			private string anniversary;
 
 			public string OPFContactCopyAnniversary
 
 			{
 
-				get{ return m_PR8; }
+				get{ return anniversary; }
 
-				set{ m_PR8 = value; }
+				set{ anniversary = value; }
 
 			}
 
 
-			private string m_PR9;
+			private string assistantPhone;
 
 			public string OPFContactCopyAssistantPhone
 
 			{
 
-				get{ return m_PR9; }
+				get{ return assistantPhone; }
 
-				set{ m_PR9 = value; }
+				set{ assistantPhone = value; }
 
 			}
 
 
-			private string m_PR10;
+			private string astrologySign;
 
 			public string OPFContactCopyAstrologySign
 
 			{
 
-				get{ return m_PR10; }
+				get{ return astrologySign; }
 
-				set{ m_PR10 = value; }
+				set{ astrologySign = value; }
 
 			}
 
 
-			private string m_PR11;
+			private string bloodType;
 
 			public string OPFContactCopyBloodType
 
 			{
 
-				get{ return m_PR11; }
+				get{ return bloodType; }
 
-				set{ m_PR11 = value; }
+				set{ bloodType = value; }
 
 			}
 
 
-			private string m_PR12;
+			private string businessFax;
 
 			public string OPFContactCopyBusinessFax
 
 			{
 
-				get{ return m_PR12; }
+				get{ return businessFax; }
 
-				set{ m_PR12 = value; }
+				set{ businessFax = value; }
 
 			}
 
 
-			private string m_PR13;
+			private string businessHomePage;
 
 			public string OPFContactCopyBusinessHomePage
 
 			{
 
-				get{ return m_PR13; }
+				get{ return businessHomePage; }
 
-				set{ m_PR13 = value; }
+				set{ businessHomePage = value; }
 
 			}
 
 
-			private string m_PR14;
+			private string businessPhone2;
 
 			public string OPFContactCopyBusinessPhone2
 
 			{
 
-				get{ return m_PR14; }
+				get{ return businessPhone2; }
 
-				set{ m_PR14 = value; }
+				set{ businessPhone2 = value; }
 
 			}
 
 
-			private string m_PR15;
+			private string canDelete;
 
 			/// <summary>
 			/// Permission and state values such as OPFContactCanDelete and OPFContactCanEdit are
@@ -245,27 +245,27 @@ namespace GmailBackup
 
 			{
 
-				get{ return m_PR15; }
+				get{ return canDelete; }
 
-				set{ m_PR15 = value; }
+				set{ canDelete = value; }
 
 			}
 
 
-			private string m_PR16;
+			private string canEdit;
 
 			public string OPFContactCanEdit
 
 			{
 
-				get{ return m_PR16; }
+				get{ return canEdit; }
 
-				set{ m_PR16 = value; }
+				set{ canEdit = value; }
 
 			}
 
 
-			private string m_PR17;
+			private string age;
 
 			/// <summary>
 			/// The age is stored as text and is not derived from OPFContactCopyBirthday. The two
@@ -275,170 +275,170 @@ namespace GmailBackup
 
 			{
 
-				get{ return m_PR17; }
+				get{ return age; }
 
-				set{ m_PR17 = value; }
+				set{ age = value; }
 
 			}
 
 
-			private string m_PR18;
+			private string birthday;
 
 			public string OPFContactCopyBirthday
 
 			{
 
-				get{ return m_PR18; }
+				get{ return birthday; }
 
-				set{ m_PR18 = value; }
+				set{ birthday = value; }
 
 			}
 
 
-			private string m_PR19;
+			private string businessCity;
 
 			public string OPFContactCopyBusinessCity
 
 			{
 
-				get{ return m_PR19; }
+				get{ return businessCity; }
 
-				set{ m_PR19 = value; }
+				set{ businessCity = value; }
 
 			}
 
 
-			private string m_PR20;
+			private string businessCompany;
 
 			public string OPFContactCopyBusinessCompany
 
 			{
 
-				get{ return m_PR20; }
+				get{ return businessCompany; }
 
-				set{ m_PR20 = value; }
+				set{ businessCompany = value; }
 
 			}
 
 
-			private string m_PR21;
+			private string businessPhone;
 
 			public string OPFContactCopyBusinessPhone
 
 			{
 
-				get{ return m_PR21; }
+				get{ return businessPhone; }
 
-				set{ m_PR21 = value; }
+				set{ businessPhone = value; }
 
 			}
 
 
-			private string m_PR22;
+			private string cellPhone;
 
 			public string OPFContactCopyCellPhone
 
 			{
 
-				get{ return m_PR22; }
+				get{ return cellPhone; }
 
-				set{ m_PR22 = value; }
+				set{ cellPhone = value; }
 
 			}
 
 
-			private string m_PR23;
+			private string businessCountry;
 
 			public string OPFContactCopyBusinessCountry
 
 			{
 
-				get{ return m_PR23; }
+				get{ return businessCountry; }
 
-				set{ m_PR23 = value; }
+				set{ businessCountry = value; }
 
 			}
 
 
-			private string m_PR24;
+			private string businessDepartment;
 
 			public string OPFContactCopyBusinessDepartment
 
 			{
 
-				get{ return m_PR24; }
+				get{ return businessDepartment; }
 
-				set{ m_PR24 = value; }
+				set{ businessDepartment = value; }
 
 			}
 
 
-			private string m_PR25;
+			private string businessOffice;
 
 			public string OPFContactCopyBusinessOffice
 
 			{
 
-				get{ return m_PR25; }
+				get{ return businessOffice; }
 
-				set{ m_PR25 = value; }
+				set{ businessOffice = value; }
 
 			}
 
 
-			private string m_PR26;
+			private string businessState;
 
 			public string OPFContactCopyBusinessState
 
 			{
 
-				get{ return m_PR26; }
+				get{ return businessState; }
 
-				set{ m_PR26 = value; }
+				set{ businessState = value; }
 
 			}
 
 
-			private string m_PR27;
+			private string businessStreetAddress;
 
 			public string OPFContactCopyBusinessStreetAddress
 
 			{
 
-				get{ return m_PR27; }
+				get{ return businessStreetAddress; }
 
-				set{ m_PR27 = value; }
+				set{ businessStreetAddress = value; }
 
 			}
 
 
-			private string m_PR28;
+			private string businessTitle;
 
 			public string OPFContactCopyBusinessTitle
 
 			{
 
-				get{ return m_PR28; }
+				get{ return businessTitle; }
 
-				set{ m_PR28 = value; }
+				set{ businessTitle = value; }
 
 			}
 
 
-			private string m_PR29;
+			private string businessZip;
 
 			public string OPFContactCopyBusinessZip
 
 			{
 
-				get{ return m_PR29; }
+				get{ return businessZip; }
 
-				set{ m_PR29 = value; }
+				set{ businessZip = value; }
 
 			}
 
 
-			private string m_PR30;
+			private string contactImage;
 
 			/// <summary>
 			/// The contact image is held as a string, the same as every other scalar field here.
@@ -448,66 +448,66 @@ namespace GmailBackup
 
 			{
 
-				get{ return m_PR30; }
+				get{ return contactImage; }
 
-				set{ m_PR30 = value; }
+				set{ contactImage = value; }
 
 			}
 
 
-			private string m_PR31;
+			private string displayName;
 
 			public string OPFContactCopyDisplayName
 
 			{
 
-				get{ return m_PR31; }
+				get{ return displayName; }
 
-				set{ m_PR31 = value; }
+				set{ displayName = value; }
 
 			}
 
 
-			private string m_PR32;
+			private string firstName;
 
 			public string OPFContactCopyFirstName
 
 			{
 
-				get{ return m_PR32; }
+				get{ return firstName; }
 
-				set{ m_PR32 = value; }
+				set{ firstName = value; }
 
 			}
 
 
-			private string m_PR33;
+			private string lastName;
 
 			public string OPFContactCopyLastName
 
 			{
 
-				get{ return m_PR33; }
+				get{ return lastName; }
 
-				set{ m_PR33 = value; }
+				set{ lastName = value; }
 
 			}
 
 
-			private string m_PR34;
+			private string modDate;
 
 			public string OPFContactCopyModDate
 
 			{
 
-				get{ return m_PR34; }
+				get{ return modDate; }
 
-				set{ m_PR34 = value; }
+				set{ modDate = value; }
 
 			}
 
 
-			private string m_PR35;
+			private string notes;
 
 			/// <summary>
 			/// OPFContactCopyNotes and OPFContactCopyNotesPlain are independent fields. Setting one
@@ -517,148 +517,148 @@ namespace GmailBackup
 
 			{
 
-				get{ return m_PR35; }
+				get{ return notes; }
 
-				set{ m_PR35 = value; }
+				set{ notes = value; }
 
 			}
 
 
-			private string m_PR36;
+			private string notesPlain;
 
 			public string OPFContactCopyNotesPlain
 
 			{
 
-				get{ return m_PR36; }
+				get{ return notesPlain; }
 
-				set{ m_PR36 = value; }
+				set{ notesPlain = value; }
 
 			}
 
 
-			private string m_PR37;
+			private string flagStatus;
 
 			public string OPFContactGetFlagStatus
 
 			{
 
-				get{ return m_PR37; }
+				get{ return flagStatus; }
 
-				set{ m_PR37 = value; }
+				set{ flagStatus = value; }
 
 			}
 
 
-			private string m_PR38;
+			private string isJapaneseContact;
 
 			public string OPFContactIsJapaneseContact
 
 			{
 
-				get{ return m_PR38; }
+				get{ return isJapaneseContact; }
 
-				set{ m_PR38 = value; }
+				set{ isJapaneseContact = value; }
 
 			}
 
 
-			private string m_PR39;
+			private string type;
 
 			public string OPFContactType
 
 			{
 
-				get{ return m_PR39; }
+				get{ return type; }
 
-				set{ m_PR39 = value; }
+				set{ type = value; }
 
 			}
 
 
-			private string m_PR40;
+			private string homeCity;
 
 			public string OPFContactCopyHomeCity
 
 			{
 
-				get{ return m_PR40; }
+				get{ return homeCity; }
 
-				set{ m_PR40 = value; }
+				set{ homeCity = value; }
 
 			}
 
 
-			private string m_PR41;
+			private string homeCountry;
 
 			public string OPFContactCopyHomeCountry
 
 			{
 
-				get{ return m_PR41; }
+				get{ return homeCountry; }
 
-				set{ m_PR41 = value; }
+				set{ homeCountry = value; }
 
 			}
 
 
-			private string m_PR42;
+			private string homeState;
 
 			public string OPFContactCopyHomeState
 
 			{
 
-				get{ return m_PR42; }
+				get{ return homeState; }
 
-				set{ m_PR42 = value; }
+				set{ homeState = value; }
 
 			}
 
 
-			private string m_PR43;
+			private string homeStreetAddress;
 
 			public string OPFContactCopyHomeStreetAddress
 
 			{
 
-				get{ return m_PR43; }
+				get{ return homeStreetAddress; }
 
-				set{ m_PR43 = value; }
+				set{ homeStreetAddress = value; }
 
 			}
 
 
-			private string m_PR44;
+			private string homeZip;
 
 			public string OPFContactCopyHomeZip
 
 			{
 
-				get{ return m_PR44; }
+				get{ return homeZip; }
 
-				set{ m_PR44 = value; }
+				set{ homeZip = value; }
 
 			}
 
 
-			private string m_PR45;
+			private string children;
 
 			public string OPFContactCopyChildren
 
 			{
 
-				get{ return m_PR45; }
+				get{ return children; }
 
-				set{ m_PR45 = value; }
+				set{ children = value; }
 
 			}
 
 
-			private string m_PR46;
+			private string custom1Data;
 
 			/// <summary>
 			/// The custom data fields are numbered 1 to 5 under OPFContactCopyCustomNData and 5 to
-			/// 8 under OPFContactCustomDataN. Both groups use the number 5, but m_PR50 and m_PR78
+			/// 8 under OPFContactCustomDataN. Both groups use the number 5, but custom5Data and customData5
 			/// are distinct fields, so a value set through one name is not visible through the
 			/// other.
 			/// </summary>
@@ -666,469 +666,469 @@ namespace GmailBackup
 
 			{
 
-				get{ return m_PR46; }
+				get{ return custom1Data; }
 
-				set{ m_PR46 = value; }
+				set{ custom1Data = value; }
 
 			}
 
 
-			private string m_PR47;
+			private string custom2Data;
 
 			public string OPFContactCopyCustom2Data
 
 			{
 
-				get{ return m_PR47; }
+				get{ return custom2Data; }
 
-				set{ m_PR47 = value; }
+				set{ custom2Data = value; }
 
 			}
 
 
-			private string m_PR48;
+			private string custom3Data;
 
 			public string OPFContactCopyCustom3Data
 
 			{
 
-				get{ return m_PR48; }
+				get{ return custom3Data; }
 
-				set{ m_PR48 = value; }
+				set{ custom3Data = value; }
 
 			}
 
 
-			private string m_PR49;
+			private string custom4Data;
 
 			public string OPFContactCopyCustom4Data
 
 			{
 
-				get{ return m_PR49; }
+				get{ return custom4Data; }
 
-				set{ m_PR49 = value; }
+				set{ custom4Data = value; }
 
 			}
 
 
-			private string m_PR50;
+			private string custom5Data;
 
 			public string OPFContactCopyCustom5Data
 
 			{
 
-				get{ return m_PR50; }
+				get{ return custom5Data; }
 
-				set{ m_PR50 = value; }
+				set{ custom5Data = value; }
 
 			}
 
 
-			private string m_PR51;
+			private string customDate1;
 
 			public string OPFContactCopyCustomDate1
 
 			{
 
-				get{ return m_PR51; }
+				get{ return customDate1; }
 
-				set{ m_PR51 = value; }
+				set{ customDate1 = value; }
 
 			}
 
 
-			private string m_PR52;
+			private string customDate2;
 
 			public string OPFContactCopyCustomDate2
 
 			{
 
-				get{ return m_PR52; }
+				get{ return customDate2; }
 
-				set{ m_PR52 = value; }
+				set{ customDate2 = value; }
 
 			}
 
 
-			private string m_PR53;
+			private string customDate3;
 
 			public string OPFContactCopyCustomDate3
 
 			{
 
-				get{ return m_PR53; }
+				get{ return customDate3; }
 
-				set{ m_PR53 = value; }
+				set{ customDate3 = value; }
 
 			}
 
 
-			private string m_PR54;
+			private string customPhone1;
 
 			public string OPFContactCopyCustomPhone1
 
 			{
 
-				get{ return m_PR54; }
+				get{ return customPhone1; }
 
-				set{ m_PR54 = value; }
+				set{ customPhone1 = value; }
 
 			}
 
 
-			private string m_PR55;
+			private string customPhone2;
 
 			public string OPFContactCopyCustomPhone2
 
 			{
 
-				get{ return m_PR55; }
+				get{ return customPhone2; }
 
-				set{ m_PR55 = value; }
+				set{ customPhone2 = value; }
 
 			}
 
 
-			private string m_PR56;
+			private string customPhone3;
 
 			public string OPFContactCopyCustomPhone3
 
 			{
 
-				get{ return m_PR56; }
+				get{ return customPhone3; }
 
-				set{ m_PR56 = value; }
+				set{ customPhone3 = value; }
 
 			}
 
 
-			private string m_PR57;
+			private string customPhone4;
 
 			public string OPFContactCopyCustomPhone4
 
 			{
 
-				get{ return m_PR57; }
+				get{ return customPhone4; }
 
-				set{ m_PR57 = value; }
+				set{ customPhone4 = value; }
 
 			}
 
 
-			private string m_PR58;
+			private string furiganaChildrensNames;
 
 			public string OPFContactCopyFuriganaChildrensNames
 
 			{
 
-				get{ return m_PR58; }
+				get{ return furiganaChildrensNames; }
 
-				set{ m_PR58 = value; }
+				set{ furiganaChildrensNames = value; }
 
 			}
 
 
-			private string m_PR59;
+			private string homeFax;
 
 			public string OPFContactCopyHomeFax
 
 			{
 
-				get{ return m_PR59; }
+				get{ return homeFax; }
 
-				set{ m_PR59 = value; }
+				set{ homeFax = value; }
 
 			}
 
 
-			private string m_PR60;
+			private string homePhone;
 
 			public string OPFContactCopyHomePhone
 
 			{
 
-				get{ return m_PR60; }
+				get{ return homePhone; }
 
-				set{ m_PR60 = value; }
+				set{ homePhone = value; }
 
 			}
 
 
-			private string m_PR61;
+			private string homePhone2;
 
 			public string OPFContactCopyHomePhone2
 
 			{
 
-				get{ return m_PR61; }
+				get{ return homePhone2; }
 
-				set{ m_PR61 = value; }
+				set{ homePhone2 = value; }
 
 			}
 
 
-			private string m_PR62;
+			private string homeWebPage;
 
 			public string OPFContactCopyHomeWebPage
 
 			{
 
-				get{ return m_PR62; }
+				get{ return homeWebPage; }
 
-				set{ m_PR62 = value; }
+				set{ homeWebPage = value; }
 
 			}
 
 
-			private string m_PR63;
+			private string interests;
 
 			public string OPFContactCopyInterests
 
 			{
 
-				get{ return m_PR63; }
+				get{ return interests; }
 
-				set{ m_PR63 = value; }
+				set{ interests = value; }
 
 			}
 
 
-			private string m_PR64;
+			private string middleName;
 
 			public string OPFContactCopyMiddleName
 
 			{
 
-				get{ return m_PR64; }
+				get{ return middleName; }
 
-				set{ m_PR64 = value; }
+				set{ middleName = value; }
 
 			}
 
 
-			private string m_PR65;
+			private string nickName;
 
 			public string OPFContactCopyNickName
 
 			{
 
-				get{ return m_PR65; }
+				get{ return nickName; }
 
-				set{ m_PR65 = value; }
+				set{ nickName = value; }
 
 			}
 
 
-			private string m_PR66;
+			private string otherCity;
 
 			public string OPFContactCopyOtherCity
 
 			{
 
-				get{ return m_PR66; }
+				get{ return otherCity; }
 
-				set{ m_PR66 = value; }
+				set{ otherCity = value; }
 
 			}
 
 
-			private string m_PR67;
+			private string otherCountry;
 
 			public string OPFContactCopyOtherCountry
 
 			{
 
-				get{ return m_PR67; }
+				get{ return otherCountry; }
 
-				set{ m_PR67 = value; }
+				set{ otherCountry = value; }
 
 			}
 
 
-			private string m_PR68;
+			private string otherFax;
 
 			public string OPFContactCopyOtherFax
 
 			{
 
-				get{ return m_PR68; }
+				get{ return otherFax; }
 
-				set{ m_PR68 = value; }
+				set{ otherFax = value; }
 
 			}
 
 
-			private string m_PR69;
+			private string otherPhone;
 
 			public string OPFContactCopyOtherPhone
 
 			{
 
-				get{ return m_PR69; }
+				get{ return otherPhone; }
 
-				set{ m_PR69 = value; }
+				set{ otherPhone = value; }
 
 			}
 
 
-			private string m_PR70;
+			private string otherState;
 
 			public string OPFContactCopyOtherState
 
 			{
 
-				get{ return m_PR70; }
+				get{ return otherState; }
 
-				set{ m_PR70 = value; }
+				set{ otherState = value; }
 
 			}
 
 
-			private string m_PR71;
+			private string otherStreetAddress;
 
 			public string OPFContactCopyOtherStreetAddress
 
 			{
 
-				get{ return m_PR71; }
+				get{ return otherStreetAddress; }
 
-				set{ m_PR71 = value; }
+				set{ otherStreetAddress = value; }
 
 			}
 
 
-			private string m_PR72;
+			private string otherZip;
 
 			public string OPFContactCopyOtherZip
 
 			{
 
-				get{ return m_PR72; }
+				get{ return otherZip; }
 
-				set{ m_PR72 = value; }
+				set{ otherZip = value; }
 
 			}
 
 
-			private string m_PR73;
+			private string pager;
 
 			public string OPFContactCopyPager
 
 			{
 
-				get{ return m_PR73; }
+				get{ return pager; }
 
-				set{ m_PR73 = value; }
+				set{ pager = value; }
 
 			}
 
 
-			private string m_PR74;
+			private string radioPhone;
 
 			public string OPFContactCopyRadioPhone
 
 			{
 
-				get{ return m_PR74; }
+				get{ return radioPhone; }
 
-				set{ m_PR74 = value; }
+				set{ radioPhone = value; }
 
 			}
 
 
-			private string m_PR75;
+			private string setNameSuffix;
 
 			public string OPFContactCopySetNameSuffix
 
 			{
 
-				get{ return m_PR75; }
+				get{ return setNameSuffix; }
 
-				set{ m_PR75 = value; }
+				set{ setNameSuffix = value; }
 
 			}
 
 
-			private string m_PR76;
+			private string spousesName;
 
 			public string OPFContactCopySpousesName
 
 			{
 
-				get{ return m_PR76; }
+				get{ return spousesName; }
 
-				set{ m_PR76 = value; }
+				set{ spousesName = value; }
 
 			}
 
 
-			private string m_PR77;
+			private string title;
 
 			public string OPFContactCopyTitle
 
 			{
 
-				get{ return m_PR77; }
+				get{ return title; }
 
-				set{ m_PR77 = value; }
+				set{ title = value; }
 
 			}
 
 
-			private string m_PR78;
+			private string customData5;
 
 			public string OPFContactCustomData5
 
 			{
 
-				get{ return m_PR78; }
+				get{ return customData5; }
 
-				set{ m_PR78 = value; }
+				set{ customData5 = value; }
 
 			}
 
 
-			private string m_PR79;
+			private string customData6;
 
 			public string OPFContactCustomData6
 
 			{
 
-				get{ return m_PR79; }
+				get{ return customData6; }
 
-				set{ m_PR79 = value; }
+				set{ customData6 = value; }
 
 			}
 
 
-			private string m_PR80;
+			private string customData7;
 
 			public string OPFContactCustomData7
 
 			{
 
-				get{ return m_PR80; }
+				get{ return customData7; }
 
-				set{ m_PR80 = value; }
+				set{ customData7 = value; }
 
 			}
 
 
-			private string m_PR81;
+			private string customData8;
 
 			public string OPFContactCustomData8
 
 			{
 
-				get{ return m_PR81; }
+				get{ return customData8; }
 
-				set{ m_PR81 = value; }
+				set{ customData8 = value; }
 
 			}
 
 
-			private string m_PR82;
+			private string mainPhone;
 
 			/// <summary>
 			/// The main phone is kept apart from the business, home, cell and other phone fields.
@@ -1138,9 +1138,9 @@ namespace GmailBackup
 
 			{
 
-				get{ return m_PR82; }
+				get{ return mainPhone; }
 
-				set{ m_PR82 = value; }
+				set{ mainPhone = value; }
 
 			}
 
