@@ -30,16 +30,16 @@ namespace GmailBackup
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormGmailBackup));
-            this.lblLabel3 = new System.Windows.Forms.Label();
+            this.lblStatus = new System.Windows.Forms.Label();
             this.lblProcessStatus = new System.Windows.Forms.Label();
             this.lblTaskRecodNum = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.AdmigrationEmailId = new System.Windows.Forms.Label();
             this.GmailEmailId = new System.Windows.Forms.Label();
-            this.TxtAppPassword = new System.Windows.Forms.TextBox();
+            this.txtPort = new System.Windows.Forms.TextBox();
             this.Label1 = new System.Windows.Forms.Label();
             this.Port1 = new System.Windows.Forms.Label();
-            this.ServerName = new System.Windows.Forms.ComboBox();
+            this.cmbSecurityOption = new System.Windows.Forms.ComboBox();
             this.txtServer = new System.Windows.Forms.TextBox();
             this.UserNameText = new System.Windows.Forms.Label();
             this.txtPassword = new System.Windows.Forms.TextBox();
@@ -61,7 +61,7 @@ namespace GmailBackup
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btnDeactivateNow = new System.Windows.Forms.Button();
             this.btnAbout = new System.Windows.Forms.Button();
-            this.btnRefreshNow = new System.Windows.Forms.Button();
+            this.btnHelp = new System.Windows.Forms.Button();
             this.panel3 = new System.Windows.Forms.Panel();
             this.listViewInfo = new System.Windows.Forms.ImageList(this.components);
             this.picMainlogo = new System.Windows.Forms.PictureBox();
@@ -76,14 +76,14 @@ namespace GmailBackup
             ((System.ComponentModel.ISupportInitialize)(this.picMainlogo)).BeginInit();
             this.SuspendLayout();
             // 
-            // lblLabel3
+            // lblStatus
             // 
-            this.lblLabel3.Location = new System.Drawing.Point(458, 537);
-            this.lblLabel3.Name = StringResources.StringLookup.ATVO7b8gbn(1898);
-            this.lblLabel3.Size = new System.Drawing.Size(439, 29);
-            this.lblLabel3.TabIndex = 1;
-            this.lblLabel3.Text = StringResources.StringLookup.ATVO7b8gbn(1936);
-            this.lblLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblStatus.Location = new System.Drawing.Point(458, 537);
+            this.lblStatus.Name = StringResources.StringLookup.ATVO7b8gbn(1898);
+            this.lblStatus.Size = new System.Drawing.Size(439, 29);
+            this.lblStatus.TabIndex = 1;
+            this.lblStatus.Text = StringResources.StringLookup.ATVO7b8gbn(1936);
+            this.lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblProcessStatus
             // 
@@ -111,10 +111,10 @@ namespace GmailBackup
             // 
             this.groupBox1.Controls.Add(this.AdmigrationEmailId);
             this.groupBox1.Controls.Add(this.GmailEmailId);
-            this.groupBox1.Controls.Add(this.TxtAppPassword);
+            this.groupBox1.Controls.Add(this.txtPort);
             this.groupBox1.Controls.Add(this.Label1);
             this.groupBox1.Controls.Add(this.Port1);
-            this.groupBox1.Controls.Add(this.ServerName);
+            this.groupBox1.Controls.Add(this.cmbSecurityOption);
             this.groupBox1.Controls.Add(this.txtServer);
             this.groupBox1.Controls.Add(this.UserNameText);
             this.groupBox1.Controls.Add(this.txtPassword);
@@ -156,13 +156,13 @@ namespace GmailBackup
             this.GmailEmailId.TabIndex = 15;
             this.GmailEmailId.Text = StringResources.StringLookup.ATVO7b8gbn(2206);
             // 
-            // TxtAppPassword
+            // txtPort
             // 
-            this.TxtAppPassword.Location = new System.Drawing.Point(125, 186);
-            this.TxtAppPassword.Name = StringResources.StringLookup.ATVO7b8gbn(2256);
-            this.TxtAppPassword.Size = new System.Drawing.Size(295, 23);
-            this.TxtAppPassword.TabIndex = 14;
-            this.TxtAppPassword.Text = StringResources.StringLookup.ATVO7b8gbn(2282);
+            this.txtPort.Location = new System.Drawing.Point(125, 186);
+            this.txtPort.Name = StringResources.StringLookup.ATVO7b8gbn(2256);
+            this.txtPort.Size = new System.Drawing.Size(295, 23);
+            this.txtPort.TabIndex = 14;
+            this.txtPort.Text = StringResources.StringLookup.ATVO7b8gbn(2282);
             // 
             // Label1
             // 
@@ -187,20 +187,20 @@ namespace GmailBackup
             this.Port1.TabIndex = 12;
             this.Port1.Text = StringResources.StringLookup.ATVO7b8gbn(2342);
             // 
-            // ServerName
+            // cmbSecurityOption
             // 
-            this.ServerName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ServerName.FormattingEnabled = true;
-            this.ServerName.Items.AddRange(new object[] {
+            this.cmbSecurityOption.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSecurityOption.FormattingEnabled = true;
+            this.cmbSecurityOption.Items.AddRange(new object[] {
             StringResources.StringLookup.ATVO7b8gbn(2366),
             StringResources.StringLookup.ATVO7b8gbn(2378),
             StringResources.StringLookup.ATVO7b8gbn(2390),
             StringResources.StringLookup.ATVO7b8gbn(2408),
             StringResources.StringLookup.ATVO7b8gbn(2434)});
-            this.ServerName.Location = new System.Drawing.Point(125, 244);
-            this.ServerName.Name = StringResources.StringLookup.ATVO7b8gbn(2460);
-            this.ServerName.Size = new System.Drawing.Size(295, 25);
-            this.ServerName.TabIndex = 11;
+            this.cmbSecurityOption.Location = new System.Drawing.Point(125, 244);
+            this.cmbSecurityOption.Name = StringResources.StringLookup.ATVO7b8gbn(2460);
+            this.cmbSecurityOption.Size = new System.Drawing.Size(295, 25);
+            this.cmbSecurityOption.TabIndex = 11;
             // 
             // txtServer
             // 
@@ -443,27 +443,27 @@ namespace GmailBackup
             this.btnAbout.UseVisualStyleBackColor = false;
             this.btnAbout.Click += new System.EventHandler(this.btnLicense_Click);
             // 
-            // btnRefreshNow
+            // btnHelp
             // 
-            this.btnRefreshNow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.btnRefreshNow.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRefreshNow.Font = new System.Drawing.Font(StringResources.StringLookup.ATVO7b8gbn(1370), 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnRefreshNow.ForeColor = System.Drawing.Color.Black;
-            this.btnRefreshNow.Image = ((System.Drawing.Image)(resources.GetObject(StringResources.StringLookup.ATVO7b8gbn(3600))));
-            this.btnRefreshNow.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnRefreshNow.Location = new System.Drawing.Point(7, 10);
-            this.btnRefreshNow.Name = StringResources.StringLookup.ATVO7b8gbn(3630);
-            this.btnRefreshNow.Size = new System.Drawing.Size(104, 34);
-            this.btnRefreshNow.TabIndex = 1;
-            this.btnRefreshNow.Text = StringResources.StringLookup.ATVO7b8gbn(3648);
-            this.btnRefreshNow.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.btnRefreshNow.UseVisualStyleBackColor = false;
-            this.btnRefreshNow.Click += new System.EventHandler(this.btnRefreshNow_Click);
+            this.btnHelp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.btnHelp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnHelp.Font = new System.Drawing.Font(StringResources.StringLookup.ATVO7b8gbn(1370), 10.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnHelp.ForeColor = System.Drawing.Color.Black;
+            this.btnHelp.Image = ((System.Drawing.Image)(resources.GetObject(StringResources.StringLookup.ATVO7b8gbn(3600))));
+            this.btnHelp.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnHelp.Location = new System.Drawing.Point(7, 10);
+            this.btnHelp.Name = StringResources.StringLookup.ATVO7b8gbn(3630);
+            this.btnHelp.Size = new System.Drawing.Size(104, 34);
+            this.btnHelp.TabIndex = 1;
+            this.btnHelp.Text = StringResources.StringLookup.ATVO7b8gbn(3648);
+            this.btnHelp.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnHelp.UseVisualStyleBackColor = false;
+            this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
             // 
             // panel3
             // 
             this.panel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(134)))), ((int)(((byte)(172)))));
-            this.panel3.Controls.Add(this.btnRefreshNow);
+            this.panel3.Controls.Add(this.btnHelp);
             this.panel3.Controls.Add(this.btnAbout);
             this.panel3.Controls.Add(this.btnDeactivateNow);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -522,7 +522,7 @@ namespace GmailBackup
             this.Controls.Add(this.panel3);
             this.Controls.Add(this.headerPrepanel);
             this.Controls.Add(this.LinkBgColor);
-            this.Controls.Add(this.lblLabel3);
+            this.Controls.Add(this.lblStatus);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.linkCopyRight);
             this.Controls.Add(this.lblKillprocess);
@@ -556,20 +556,20 @@ namespace GmailBackup
 
         #endregion
 
-        private System.Windows.Forms.Label lblLabel3;
+        private System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.Label lblProcessStatus;
         private System.Windows.Forms.Label lblTaskRecodNum;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label UserNameText;
         private System.Windows.Forms.Label Port1;
-        private System.Windows.Forms.ComboBox ServerName;
+        private System.Windows.Forms.ComboBox cmbSecurityOption;
         private System.Windows.Forms.TextBox txtServer;
         private System.Windows.Forms.TextBox txtPassword;
         private System.Windows.Forms.TextBox txtEmail;
         private System.Windows.Forms.Label lblPassword;
         private System.Windows.Forms.Label lblEmail;
         private System.Windows.Forms.Label Label1;
-        private System.Windows.Forms.TextBox TxtAppPassword;
+        private System.Windows.Forms.TextBox txtPort;
         private System.Windows.Forms.Label GmailEmailId;
         private System.Windows.Forms.Label AdmigrationEmailId;
         private System.Windows.Forms.Button btnSignOut;
@@ -581,7 +581,7 @@ namespace GmailBackup
         private System.Windows.Forms.Panel subPrepanel;
         private System.Windows.Forms.Button btnDeactivateNow;
         private System.Windows.Forms.Button btnAbout;
-        private System.Windows.Forms.Button btnRefreshNow;
+        private System.Windows.Forms.Button btnHelp;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Label linkCopyRight;

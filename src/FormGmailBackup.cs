@@ -171,8 +171,8 @@ namespace GmailBackup
             this.UserNameText.Enabled = true;
             this.txtServer.Enabled = true;
             this.Port1.Enabled = true;
-            this.ServerName.Enabled = true;
-            this.ServerName.SelectedIndex = 0;
+            this.cmbSecurityOption.Enabled = true;
+            this.cmbSecurityOption.SelectedIndex = 0;
             SetEmailLicense();
             ProductInfo = new Product();
             LicenseInfo = new Lisense();
@@ -445,11 +445,11 @@ namespace GmailBackup
         {
             if (btnNext.InvokeRequired)
             {
-                btnNext.Invoke(new MethodInvoker(delegate { lblLabel3.Text = text; }));
+                btnNext.Invoke(new MethodInvoker(delegate { lblStatus.Text = text; }));
             }
             else
             {
-                lblLabel3.Text = text;
+                lblStatus.Text = text;
             }
         }
 
@@ -642,13 +642,13 @@ namespace GmailBackup
             {
                 btnSignOut.Invoke(new MethodInvoker(delegate
                 {
-                    lblLabel3.Text = message;
-                    lblLabel3.Refresh();
+                    lblStatus.Text = message;
+                    lblStatus.Refresh();
                 }));
                 return;
             }
-            lblLabel3.Text = message;
-            lblLabel3.Refresh();
+            lblStatus.Text = message;
+            lblStatus.Refresh();
         }
 
         private void SetEmailLicense()
@@ -739,26 +739,26 @@ namespace GmailBackup
                 txtServer.Focus();
                 return;
             }
-            if (string.IsNullOrEmpty(ServerName.Text))
+            if (string.IsNullOrEmpty(cmbSecurityOption.Text))
             {
                 MessageBox.Show(StringResources.StringLookup.ATVO7b8gbn(13706), messageCaption);
-                ServerName.Focus();
+                cmbSecurityOption.Focus();
                 return;
             }
-            if (string.IsNullOrEmpty(TxtAppPassword.Text))
+            if (string.IsNullOrEmpty(txtPort.Text))
             {
                 MessageBox.Show(StringResources.StringLookup.ATVO7b8gbn(13706), messageCaption);
-                TxtAppPassword.Focus();
+                txtPort.Focus();
                 return;
             }
             lblProcessStatus.Visible = true;
-            ConnectToServer(txtEmail.Text, txtPassword.Text, ServerName.Text, txtServer.Text, TxtAppPassword.Text);
+            ConnectToServer(txtEmail.Text, txtPassword.Text, cmbSecurityOption.Text, txtServer.Text, txtPort.Text);
             if (isConnected)
             {
                 lblProcessStatus.Text = StringResources.StringLookup.ATVO7b8gbn(13758);
-                lblLabel3.Text = StringResources.StringLookup.ATVO7b8gbn(13780);
+                lblStatus.Text = StringResources.StringLookup.ATVO7b8gbn(13780);
                 ShowBackupProcess();
-                lblLabel3.Text = StringResources.StringLookup.ATVO7b8gbn(13880);
+                lblStatus.Text = StringResources.StringLookup.ATVO7b8gbn(13880);
                 isConnected = false;
                 lblProcessStatus.Text = StringResources.StringLookup.ATVO7b8gbn(14000);
                 imapClient = new ImapClient();
@@ -800,7 +800,7 @@ namespace GmailBackup
             }
         }
 
-        private void btnRefreshNow_Click(object sender, EventArgs e)
+        private void btnHelp_Click(object sender, EventArgs e)
         {
             if (ProductInfo != null && ProductInfo.pd_helpurl != null)
             {

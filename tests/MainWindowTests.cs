@@ -45,7 +45,7 @@ namespace GmailBackup.Tests
 
                 connected = TestServer.Call(form, "ConnectImap", TestServer.User, "wrong", TestServer.Host, Text(2366), TestServer.Port);
                 Assert.False((bool)connected);
-                string status = TestServer.Get<Label>(form, "lblLabel3").Text;
+                string status = TestServer.Get<Label>(form, "lblStatus").Text;
                 Assert.StartsWith(Text(6540), status);
                 Assert.Contains("Authentication failed", status);
                 Assert.Equal(status.Substring(Text(6540).Length), TestServer.Get<string>(form, "errorMessage"));
