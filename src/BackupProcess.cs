@@ -42,7 +42,7 @@ namespace GmailBackup
 
         public string imap_server_name { get; set; }
 
-        public string office365username { get; set; }
+        public string UserName { get; set; }
 
 
         #region " create folder "
@@ -98,14 +98,14 @@ namespace GmailBackup
                             // check folder
                             var subFolders = folder.EnumerateFolders();
 
-                            bool _XExt = false;
+                            bool exists = false;
                             // All subfolders are scanned with no early exit, so if two subfolders
                             // share a display name, the last one enumerated wins.
                             foreach (FolderInfo sf in subFolders)
                             {
                                 if (sf.DisplayName == path)
                                 {
-                                    _XExt = true;
+                                    exists = true;
                                     folder = sf;
                                 }
 
@@ -113,7 +113,7 @@ namespace GmailBackup
 
                             // A new subfolder is only created when no existing one matched, so
                             // repeated exports into the same store reuse folders.
-                            if (_XExt == false)
+                            if (exists == false)
                             {
 
                                 // These name mappings only apply when the caller passes an empty
@@ -159,7 +159,7 @@ namespace GmailBackup
                                 
                             }
                         }
-                        catch (Exception d)
+                        catch (Exception)
                         {
    
                         }
@@ -183,7 +183,7 @@ namespace GmailBackup
         /// </summary>
         public void CreatePST(string Path, string PSTStoreName)
         {
-            string dpath = Path + @"\" + PSTStoreName.ToString() + ".pst";
+            string dpath = Path + @"\" + PSTStoreName + ".pst";
 
             // A timestamp is appended so each run gets its own file. Spaces, slashes, backslashes
             // and colons are stripped because they cannot appear in a file name. The result
@@ -193,7 +193,7 @@ namespace GmailBackup
             datetostringnow = datetostringnow.Replace("/", "");
             datetostringnow = datetostringnow.Replace(@"\", "");
             datetostringnow = datetostringnow.Replace(":", "");
-            dpath = Path + @"\" + PSTStoreName.ToString() + "-" + datetostringnow + ".pst";
+            dpath = Path + @"\" + PSTStoreName + "-" + datetostringnow + ".pst";
 
             // With the timestamp in the name, the file usually does not exist yet. The open branch
             // only runs when two exports start within the same second.
@@ -404,8 +404,8 @@ namespace GmailBackup
                 // "/a" stays as it is.
                 if (fpath.Length > 2)
                 {
-                    string _firstpoinst = fpath.Substring(0, 1);
-                    if (_firstpoinst == @"/")
+                    string firstChar = fpath.Substring(0, 1);
+                    if (firstChar == @"/")
                     {
                         fpath = fpath.Substring(1);
                     }
@@ -445,7 +445,7 @@ namespace GmailBackup
 
                 return ImapFolder;
             }
-            catch (Exception w)
+            catch (Exception)
             {
                 return null;
             }
@@ -478,7 +478,7 @@ namespace GmailBackup
                 }
 
             }
-            catch (Exception w)
+            catch (Exception)
             {
                 if (AllFoldersList != null)
                 {
@@ -525,9 +525,7 @@ namespace GmailBackup
         private void btnAddLocationSave_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog Fd = new FolderBrowserDialog();
-            DialogResult Loc_DialogResult;
-            Loc_DialogResult = Fd.ShowDialog();
-            if (Loc_DialogResult == DialogResult.OK)
+            if (Fd.ShowDialog() == DialogResult.OK)
             {
                 exportPath = Fd.SelectedPath;
                 txtExportPath.Text = exportPath;
@@ -537,7 +535,7 @@ namespace GmailBackup
         /// <summary>
         /// Fills the export format list and then builds the folder tree from the IMAP server.
         /// </summary>
-        private void frmRemoteServerFileAdd_Load(object sender, EventArgs e)
+        private void BackupProcess_Load(object sender, EventArgs e)
         {
 
             // The order here sets the list order. Only the first entry starts checked, and its
@@ -617,7 +615,7 @@ namespace GmailBackup
                                 userMailBoxFolder = new List<UserMailBoxFolder>();
                                 // The root node's text is the user name. The export later removes
                                 // that name from each full path to get the folder path.
-                                TreeNode rootNode = folderTreeView.Nodes.Add(office365username, office365username, ico, ico);
+                                TreeNode rootNode = folderTreeView.Nodes.Add(UserName, UserName, ico, ico);
 
                                 ImapFolderInfoCollection imapfiles = imapclientservices.ListFolders();
                                 foreach (ImapFolderInfo imapfile in imapfiles)
@@ -671,7 +669,7 @@ namespace GmailBackup
                         // build the folders according to path
                         var ico = 15;
                         userMailBoxFolder = new List<UserMailBoxFolder>();
-                        TreeNode rootNode = folderTreeView.Nodes.Add(office365username, office365username, ico, ico);
+                        TreeNode rootNode = folderTreeView.Nodes.Add(UserName, UserName, ico, ico);
 
                         ImapFolderInfoCollection imapfiles = imapclientservices.ListFolders();
                         foreach (ImapFolderInfo imapfile in imapfiles)
@@ -713,7 +711,7 @@ namespace GmailBackup
 
                 worker.RunWorkerAsync();
             }
-            catch (Exception d)
+            catch (Exception)
             {
 
             }
@@ -851,8 +849,6 @@ namespace GmailBackup
                             nodename = paths[rmv];
                         }
 
-                        var sp = fs.FolderType;
-
                         var ico = CorrectImageIndex( nodename, "Mail");
                         
                         TreeNode newNode = rootNode.Nodes.Add(nodename, nodename, ico, ico);
@@ -881,7 +877,7 @@ namespace GmailBackup
 
                
             }
-            catch (Exception ex) { }
+            catch (Exception) { }
         }
 
        
@@ -890,7 +886,7 @@ namespace GmailBackup
         /// Keeps the format list single-choice: checking one row unchecks every other row and
         /// selects the checked row.
         /// </summary>
-        private void OnTest_ItemChecked(object sender, ItemCheckedEventArgs e)
+        private void lvExportOptions_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
             OLVListItem li = e.Item as OLVListItem;
             if (li != null && e.Item.Checked)
@@ -936,7 +932,7 @@ namespace GmailBackup
         /// The export only starts after a folder has been chosen with Browse. Typing a path is not
         /// possible because the path box is disabled.
         /// </summary>
-        private void btnsend_Click(object sender, EventArgs e)
+        private void btnExport_Click(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(exportPath))
             {
@@ -980,7 +976,7 @@ namespace GmailBackup
             {
                 // The data file is named after the user name, which doubles as the store display
                 // name.
-                CreatePST(exportPath, office365username);
+                CreatePST(exportPath, UserName);
             }
 
 
@@ -1007,7 +1003,7 @@ namespace GmailBackup
                     // else it appears in the path.
                     string fpath = ufile.FolderNode.FullPath;
 
-                    fpath = fpath.Replace(office365username, "");
+                    fpath = fpath.Replace(UserName, "");
                     fpath = fpath.Replace(@"\\", @"\");
                     fpath = fpath.Replace(@"\\", @"\");
                     fpath = fpath.Replace(@"\\", @"\");
@@ -1021,8 +1017,7 @@ namespace GmailBackup
                     // the later Replace calls.
                     Regex rgx = new Regex(@"\\[\\]{4,8}");
 
-                    string result = rgx.Replace(fpath, "");
-                    fpath = result;
+                    fpath = rgx.Replace(fpath, "");
                     #endregion
 
 
@@ -1243,7 +1238,7 @@ namespace GmailBackup
                         // for it is still disposed below.
                         MessageInfoCol = imapclientservices.ListMessages(ufile.folder.Name);
                     }
-                    catch (Exception sv)
+                    catch (Exception)
                     {
                     }
                     if (MessageInfoCol != null)
@@ -1274,8 +1269,7 @@ namespace GmailBackup
 
 
                         //prepare  export item
-                        var totalItemfolder = (int)MessageInfoCol.Count;
-                        Random random = new Random();
+                        var totalItemfolder = MessageInfoCol.Count;
 
                      
                         int processedCount = 0;
@@ -1653,7 +1647,7 @@ namespace GmailBackup
             this.lvExportOptions.UseSubItemCheckBoxes = true;
             this.lvExportOptions.View = View.Details;
             this.lvExportOptions.VirtualMode = true;
-            this.lvExportOptions.ItemChecked += new ItemCheckedEventHandler(this.OnTest_ItemChecked);
+            this.lvExportOptions.ItemChecked += new ItemCheckedEventHandler(this.lvExportOptions_ItemChecked);
             this.lvExportOptions.SelectedIndexChanged += new EventHandler(this.lvExportOptions_SelectedIndexChanged);
             // 
             // colExportOption
@@ -1757,7 +1751,7 @@ namespace GmailBackup
             this.btnExport.TabIndex = 50;
             this.btnExport.Text = "Export";
             this.btnExport.UseVisualStyleBackColor = false;
-            this.btnExport.Click += new EventHandler(this.btnsend_Click);
+            this.btnExport.Click += new EventHandler(this.btnExport_Click);
             // 
             // btnClose
             // 
@@ -1818,7 +1812,7 @@ namespace GmailBackup
             this.Name = "BackupProcess";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Gmail Backup";
-            this.Load += new EventHandler(this.frmRemoteServerFileAdd_Load);
+            this.Load += new EventHandler(this.BackupProcess_Load);
             this.bottomPanel.ResumeLayout(false);
             this.grpExportOptions.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.lvExportOptions)).EndInit();

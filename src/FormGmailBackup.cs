@@ -705,7 +705,7 @@ namespace GmailBackup
                 this.Enabled = false;
                 abForm = new BackupProcess();
                 abForm.SoftwareAs = SoftwareAs;
-                abForm.office365username = userName;
+                abForm.UserName = userName;
                 abForm.Owner = this;
                 abForm.ProductInfo = ProductInfo;
                 abForm.imapclientservices = imapClient;

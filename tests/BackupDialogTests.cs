@@ -17,7 +17,7 @@ namespace GmailBackup.Tests
             var form = new BackupProcess
             {
                 imapclientservices = TestServer.Client(),
-                office365username = TestServer.User,
+                UserName = TestServer.User,
                 SoftwareAs = softwareAs,
                 ProductInfo = new Product()
             };
